@@ -1,5 +1,6 @@
 // Stand-in for the Welririx framework's Welririx.UI.Web.Controls, which can't be had: only what Welririx.Message calls.
 using System;
+using System.Web;
 using System.Web.UI.WebControls;
 using Welririx.Core;
 
@@ -9,8 +10,8 @@ namespace Welririx.UI.Web.Controls {
 		internal VisualApplet m_Applet;
 
 		public string HeaderTitle {
-			get { return Title; }
-			set { Title = value; }
+			get { return HttpUtility.HtmlDecode(Title); }
+			set { Title = HttpUtility.HtmlEncode(value); }
 		}
 
 		// The page Error serves ErrorApplet: the class named like the page's code-behind, with "Applet" after it.
