@@ -44,7 +44,6 @@ namespace Welririx.Core {
 
 	public class ServerApplication : HttpApplication {
 		public static class Strings {
-			// Sets text to the string named key in the site's App_GlobalResources/Strings.resx, where there is one.
 			public static void LoadLocalString(ref string text, CultureInfo culture, string key) {
 				string s = HttpContext.GetGlobalResourceObject("Strings", key, culture) as string;
 				if (s != null) text = s;
