@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Tests each job through the running site, as a browser would: ./test.sh
+# Tests each popup through the running site, as a browser would: ./test.sh
 cd "$(dirname "$0")"
 port=18080
 while (: >/dev/tcp/127.0.0.1/$port) 2>/dev/null; do port=$((port + 1)); done
